@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace Norvador.PICkit3.Tests
+{
+    /// <summary>
+    /// The shipped device file, and HEX images imported into and exported from its devices'
+    /// buffers.
+    /// </summary>
+    public class DeviceFileTests
+    {
+        [Fact]
+        public void ShippedFileListsTheDevicesByNameAndId()
+        {
+            Program.LoadDeviceFile(StandIn.DeviceFile);
+
+            Assert.Equal(new[] { "PIC16F876A", "PIC16F877A", "PIC18F2550", "PIC18F4550" }, Program.DeviceFile.Devices.Select(d => d.Name).OrderBy(n => n).ToArray());
+            Assert.Equal("18xxxx", Program.DeviceFile.GetDeviceByName("PIC18F2550").Archetecture);
+            Assert.Equal("PIC16F877A", Program.DeviceFile.GetDeviceByDeviceId(0x0E24, "16xxxx").Name);
+            Assert.Equal("PIC18F2550", Program.DeviceFile.GetDeviceByDeviceId(0x1243, "18xxxx").Name);
+            Assert.Null(Program.DeviceFile.GetDeviceByDeviceId(0x0E24, "18xxxx"));
+        }
+
+        [Theory]
+        [InlineData("PIC16F877A", 0x0002u, 0x3FABu, 0x4200u, 0x400Eu, 0x3F3Au)]
+        [InlineData("PIC18F4550", 0x0001u, 0xABu, 0xF00000u, 0x300001u, 0x05u)]
+        public void HexImageLandsInTheBuffersAndExportsBack(string Name, uint ProgramAddress, uint ProgramWord, uint EepromAddress, uint ConfigAddress, uint ConfigWord)
+        {
+            Program.LoadDeviceFile(StandIn.DeviceFile);
+            DDSInfo Device = StandIn.Select(Name);
+            Dictionary<uint, byte> Image = new Dictionary<uint, byte>();
+            Image[ProgramAddress] = (byte)ProgramWord;
+            if (Device.ProgramMemory.LocationSize == 2)
+                Image[ProgramAddress + 1] = (byte)(ProgramWord >> 8);
+            Image[EepromAddress] = 0x12;
+            Image[ConfigAddress] = (byte)ConfigWord;
+            if (Device.ConfigMemory.LocationSize == 2)
+                Image[ConfigAddress + 1] = (byte)(ConfigWord >> 8);
+            string File = Path.GetTempFileName();
+            System.IO.File.WriteAllText(File, HexFileWriter.ExportHexFile(Image));
+
+            Program.LoadHexFile(File);
+            uint ProgramIndex = ProgramAddress / Device.ProgramMemory.LocationSize;
+            Assert.Equal(ProgramWord, Program.ProgramMemoryContents[ProgramIndex]);
+            Assert.Equal(0x12u, Program.EepromMemoryContents[0]);
+            Assert.Equal(ConfigWord, Program.ConfigMemoryContents[ConfigAddress / Device.ConfigMemory.LocationSize - Device.ConfigMemory.StartAddress]);
+
+            System.IO.File.WriteAllText(File, HexFileWriter.ExportHexFile(HexFileWriter.ExportMemoryBuffers(Device, Program.DeviceBuffers)));
+            Dictionary<uint, byte> Exported = HexFileReader.ImportHexFile(File);
+            System.IO.File.Delete(File);
+            foreach (KeyValuePair<uint, byte> Record in Image)
+            {
+                Assert.Equal(Record.Value, Exported[Record.Key]);
+            }
+        }
+    }
+}
