@@ -48,6 +48,7 @@ namespace Norvador.PICkit3
             this.textBoxConfig.ReadOnly = true;
             this.textBoxConfig.Size = new System.Drawing.Size(400, 40);
             this.textBoxConfig.TabIndex = 2;
+            this.textBoxConfig.TabStop = false;
             // 
             // buttonClose
             // 

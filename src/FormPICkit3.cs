@@ -363,7 +363,7 @@ namespace Norvador.PICkit3
             if (Verify == null)
                 return Failure.Message;
             if (Verify.Failure.Regions == 0)
-                return "the PICkit 3 did not confirm the " + ((Verify.Failure.Operation == OpFailureOperations.DeviceConOperation) ? "target power." : Verify.Failure.Operation + ".");
+                return "the PICkit 3 could not set the target power as asked (status: Vdd not settable or no target Vdd).";
 
             OPFAILURE Fail = Verify.Failure;
             MEMFAIL Memory;

@@ -75,6 +75,9 @@ namespace Norvador.PICkit3
 
         protected string _DevicePath;
         protected FileStream _Device;
+        /// <summary>
+        /// How long an answer may take, in milliseconds, before the programmer counts as silent.
+        /// </summary>
         protected int _Timeout = 5000;
         protected SystemStatus _CurrentSystemStatus;
         protected uint[] _MemoryBuffer = new uint[0];
@@ -85,23 +88,9 @@ namespace Norvador.PICkit3
 
         #region Properties
 
-        public string DevicePath
-        {
-            get { return _DevicePath; }
-        }
-
         public bool IsOpen
         {
             get { return _Device != null; }
-        }
-
-        /// <summary>
-        /// How long an answer may take, in milliseconds, before the programmer counts as silent.
-        /// </summary>
-        public int Timeout
-        {
-            get { return _Timeout; }
-            set { _Timeout = value; }
         }
 
         /// <summary>
