@@ -176,11 +176,14 @@ namespace Norvador.PICkit3
         }
 
         /// <summary>
-        /// Sends the selected device's AP when the programmer holds another one.
+        /// Sends the selected device's AP when the programmer holds another one; after
+        /// /fastinit the firmware folder is scanned here first.
         /// </summary>
         private void UpdateAp()
         {
-            if (Program.ActiveFirmware == null || Program.PK3 == null || !Program.PK3.IsOpen)
+            if (Program.PK3 == null || !Program.PK3.IsOpen)
+                return;
+            if (Program.ActiveFirmware == null && !LoadFirmwares(FirmwareFolder()))
                 return;
 
             RI_VER Ap = Program.PK3.GetSystemVersions().AP;
