@@ -406,13 +406,9 @@ namespace Norvador.PICkit3
                     Done = true;
                 }
             }
-            catch (VerifyException ex)
-            {
-                ShowMessage(Name + " failed: " + DescribeFailure(ex));
-            }
             catch (Exception ex)
             {
-                ShowMessage(Name + " failed: " + ex.Message);
+                ShowMessage(Name + " failed: " + DescribeFailure(ex));
             }
             finally
             {

@@ -323,27 +323,27 @@ namespace Norvador.PICkit3
 
         public void VerifyProgramMemory(DDSInfo Device, uint[] Data)
         {
-            Compare(Data, ReadRegion(Device, ProgrammingRegions.ProgramMemory, Device.ProgramMemory), ProgrammingRegions.ProgramMemory, Device.ProgramMemory, OpFailureOperations.VerifyOperation);
+            VerifyRegion(Device, ProgrammingRegions.ProgramMemory, Device.ProgramMemory, Data, OpFailureOperations.VerifyOperation);
         }
 
         public void VerifyBootMemory(DDSInfo Device, uint[] Data)
         {
-            Compare(Data, ReadRegion(Device, ProgrammingRegions.BootConfig, Device.ConfigBoot), ProgrammingRegions.BootConfig, Device.ConfigBoot, OpFailureOperations.VerifyOperation);
+            VerifyRegion(Device, ProgrammingRegions.BootConfig, Device.ConfigBoot, Data, OpFailureOperations.VerifyOperation);
         }
 
         public void VerifyConfigMemory(DDSInfo Device, uint[] Data)
         {
-            Compare(Data, ReadRegion(Device, ProgrammingRegions.ConfigMem, Device.ConfigMemory), ProgrammingRegions.ConfigMem, Device.ConfigMemory, OpFailureOperations.VerifyOperation);
+            VerifyRegion(Device, ProgrammingRegions.ConfigMem, Device.ConfigMemory, Data, OpFailureOperations.VerifyOperation);
         }
 
         public void VerifyEepromMemory(DDSInfo Device, uint[] Data)
         {
-            Compare(Data, ReadRegion(Device, ProgrammingRegions.DataEeprom, Device.DataEeprom), ProgrammingRegions.DataEeprom, Device.DataEeprom, OpFailureOperations.VerifyOperation);
+            VerifyRegion(Device, ProgrammingRegions.DataEeprom, Device.DataEeprom, Data, OpFailureOperations.VerifyOperation);
         }
 
         public void VerifyUserIdMemory(DDSInfo Device, uint[] Data)
         {
-            Compare(Data, ReadRegion(Device, ProgrammingRegions.UserIdMem, Device.UserId), ProgrammingRegions.UserIdMem, Device.UserId, OpFailureOperations.VerifyOperation);
+            VerifyRegion(Device, ProgrammingRegions.UserIdMem, Device.UserId, Data, OpFailureOperations.VerifyOperation);
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace Norvador.PICkit3
         public void BlankCheckProgramMemory(DDSInfo Device)
         {
             uint[] Blank = new DeviceData(Device).ProgramMemoryContents;
-            Compare(Blank, ReadRegion(Device, ProgrammingRegions.ProgramMemory, Device.ProgramMemory), ProgrammingRegions.ProgramMemory, Device.ProgramMemory, OpFailureOperations.BlankOperation);
+            VerifyRegion(Device, ProgrammingRegions.ProgramMemory, Device.ProgramMemory, Blank, OpFailureOperations.BlankOperation);
         }
 
         #endregion
@@ -498,15 +498,16 @@ namespace Norvador.PICkit3
             }
 
             if (Verify)
-                Compare(Data, ReadRegion(Device, Region, Range), Region, Range, OpFailureOperations.ProgramOperation);
+                VerifyRegion(Device, Region, Range, Data, OpFailureOperations.ProgramOperation);
         }
 
         /// <summary>
-        /// Throws VerifyException for the first location where Read differs from Expected (both
-        /// masked with WordImplemented where it is set).
+        /// Reads the region and throws VerifyException for the first location where it differs
+        /// from Expected (both masked with WordImplemented where it is set).
         /// </summary>
-        protected static void Compare(uint[] Expected, uint[] Read, ProgrammingRegions Region, DDSInfo.MemoryRange Range, OpFailureOperations Operation)
+        protected void VerifyRegion(DDSInfo Device, ProgrammingRegions Region, DDSInfo.MemoryRange Range, uint[] Expected, OpFailureOperations Operation)
         {
+            uint[] Read = ReadRegion(Device, Region, Range);
             uint Mask = (Range.WordImplemented != 0) ? Range.WordImplemented : uint.MaxValue;
             for (int i = 0; i < Read.Length; i++)
             {
