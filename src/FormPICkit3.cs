@@ -336,9 +336,7 @@ namespace Norvador.PICkit3
         internal bool PrepareTarget()
         {
             Program.TurnOnTargetPower();
-            _Updating = true;
-            checkBoxTargetPower.Checked = Program.PK3.CurrentSystemStatus.IsTargetPowerDetected;
-            _Updating = false;
+            ShowTargetPower();
             if (Program.VerifyDeviceId())
                 return true;
 
@@ -497,6 +495,7 @@ namespace Norvador.PICkit3
                 else
                     Program.TurnOffTargetPower();
                 ShowMessage("Target power " + (checkBoxTargetPower.Checked ? "on." : "off."));
+                ShowTargetPower();
             }
             catch (Exception ex)
             {
@@ -505,6 +504,17 @@ namespace Norvador.PICkit3
                 checkBoxTargetPower.Checked = !checkBoxTargetPower.Checked;
                 _Updating = false;
             }
+        }
+
+        /// <summary>
+        /// Ticks the On and Hold in reset boxes as the programmer last reported the target.
+        /// </summary>
+        private void ShowTargetPower()
+        {
+            _Updating = true;
+            checkBoxTargetPower.Checked = Program.PK3.CurrentSystemStatus.IsTargetPowerDetected;
+            checkBoxHoldInReset.Checked = Program.PK3.CurrentSystemStatus.ssTargetHeldReset;
+            _Updating = false;
         }
 
         private void SetHoldInReset()

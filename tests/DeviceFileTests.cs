@@ -24,6 +24,23 @@ namespace Norvador.PICkit3.Tests
             Assert.Null(Program.DeviceFile.GetDeviceByDeviceId(0x0E24, "18xxxx"));
         }
 
+        [Fact]
+        public void ChecksumLeavesProtectedProgramMemoryOutAndAddsTheIds()
+        {
+            Program.LoadDeviceFile(StandIn.DeviceFile);
+            StandIn.Select("PIC16F877A");
+            // 8192 words of 0x3FFF plus (0x3FFF & ChecksumMask 0x2FCF), low 16 bits.
+            Assert.Equal(0x0FCFu, Checksum.GetChecksum(Program.ActiveDevice, Program.DeviceBuffers));
+
+            // CP (bit 13) clear: (0x1FFF & 0x2FCF) plus the ID nibbles 0x1234, program memory left out.
+            Program.ConfigMemoryContents[0] = 0x1FFF;
+            for (uint i = 0; i < 4; i++)
+                Program.UserIdContents[i] = i + 1;
+            Assert.Equal(0x2203u, Checksum.GetChecksum(Program.ActiveDevice, Program.DeviceBuffers));
+            Program.ProgramMemoryContents[0x10] = 0x1234;
+            Assert.Equal(0x2203u, Checksum.GetChecksum(Program.ActiveDevice, Program.DeviceBuffers));
+        }
+
         [Theory]
         [InlineData("PIC16F877A", 0x0002u, 0x3FABu, 0x4200u, 0x400Eu, 0x3F3Au)]
         [InlineData("PIC18F4550", 0x0001u, 0xABu, 0xF00000u, 0x300001u, 0x05u)]

@@ -96,6 +96,31 @@ namespace Norvador.PICkit3.Tests
         }
 
         [Fact]
+        public void PowerBoxesShowWhatTheProgrammerReports()
+        {
+            using (new StandIn())
+            using (FormPICkit3 Form = new FormPICkit3())
+            {
+                Assert.True(Form.SelectDevice("PIC16F877A"));
+                CheckBox Power = (CheckBox)Form.Controls.Find("checkBoxTargetPower", true)[0];
+                CheckBox Hold = (CheckBox)Form.Controls.Find("checkBoxHoldInReset", true)[0];
+                Power.Checked = true;
+                Hold.Checked = true;
+                Assert.True(Program.PK3.CurrentSystemStatus.ssTargetHeldReset);
+
+                // Power sent on its own releases the target, and so does powering it for a read.
+                Power.Checked = false;
+                Power.Checked = true;
+                Assert.False(Hold.Checked);
+                Power.Checked = false;
+                Hold.Checked = true;
+                Assert.True(Form.ReadDevice());
+                Assert.True(Power.Checked);
+                Assert.False(Hold.Checked);
+            }
+        }
+
+        [Fact]
         public void FirmwareFolderWithoutBootloaderIsReported()
         {
             string Folder = Path.Combine(Path.GetTempPath(), "pk3fw-" + Guid.NewGuid().ToString("N"));
