@@ -287,7 +287,7 @@ namespace Norvador.PICkit3
             {
                 for (int i = 0; i < EepromMemoryContents.Length; i++) { EepromMemoryContents[i] = 0xFF; }
             }
-            else if (Program.ActiveDevice.Archetecture == "24xxxx" || Program.ActiveDevice.Archetecture == "30xxxx" || Program.ActiveDevice.Archetecture == "33xxxx")
+            else if (ActiveDevice.Archetecture == "24xxxx" || ActiveDevice.Archetecture == "30xxxx" || ActiveDevice.Archetecture == "33xxxx")
             {
                 for (int i = 0; i < EepromMemoryContents.Length; i++)
                 {

@@ -25,65 +25,69 @@ namespace Norvador.PICkit3
             TextReader hexFile = fileToImport.OpenText();
             int BaseAddress = 0x00000000;
 
-            string hexFileLine = "";
-            while ((hexFileLine = hexFile.ReadLine()) != null)
+            try
             {
-                // Eleven characters is the smallest record there is: colon, count, address, type
-                // and checksum with no data.
-                if (hexFileLine.Length >= 11 && hexFileLine[0] == ':')
+                string hexFileLine = "";
+                while ((hexFileLine = hexFile.ReadLine()) != null)
                 {
-                    int RowByteCount = int.Parse(hexFileLine.Substring(1, 2), NumberStyles.HexNumber);
-                    // The 16-bit record offset is added to the base set by the last type 02 or 04
-                    // record. For example, base 0x00010000 plus offset 0x0010 gives 0x00010010.
-                    int OffsetAddress = BaseAddress + int.Parse(hexFileLine.Substring(3, 4), NumberStyles.HexNumber);
-                    int RecordType = int.Parse(hexFileLine.Substring(7, 2), NumberStyles.HexNumber);
-
-                    switch (RecordType)
+                    // Eleven characters is the smallest record there is: colon, count, address, type
+                    // and checksum with no data.
+                    if (hexFileLine.Length >= 11 && hexFileLine[0] == ':')
                     {
-                        case 0:
-                            // A data record whose text is too short for its declared byte count is
-                            // dropped completely, so none of its bytes are added.
-                            if (hexFileLine.Length < (11 + (RowByteCount * 2)))
-                            {
-                                continue;
-                            }
-                            for (int byteIndex = 0; byteIndex < RowByteCount; byteIndex++)
-                            {
-                                int address = OffsetAddress + byteIndex;
-                                string byteString = hexFileLine.Substring(9 + (byteIndex * 2), 2);
-                                byte dataByte = Convert.ToByte(byteString, 16);
-                                hexFileData.Add((uint)address, dataByte);
-                            }
-                            break;
-                        case 2:
-                        case 4:
-                            // The four hex digits after the type field hold the segment (type 02)
-                            // or the upper address word (type 04). For example, a type 04 value of
-                            // 0x0001 gives base 0x00010000, and a type 02 value of 0x1000 gives
-                            // 0x00010000.
-                            BaseAddress = int.Parse(hexFileLine.Substring(9, 4), NumberStyles.HexNumber);
+                        int RowByteCount = int.Parse(hexFileLine.Substring(1, 2), NumberStyles.HexNumber);
+                        // The 16-bit record offset is added to the base set by the last type 02 or 04
+                        // record. For example, base 0x00010000 plus offset 0x0010 gives 0x00010010.
+                        int OffsetAddress = BaseAddress + int.Parse(hexFileLine.Substring(3, 4), NumberStyles.HexNumber);
+                        int RecordType = int.Parse(hexFileLine.Substring(7, 2), NumberStyles.HexNumber);
 
-                            if (RecordType == 2)
-                            {
-                                BaseAddress = BaseAddress << 4;
-                            }
-                            else
-                            {
-                                BaseAddress = BaseAddress << 16;
-                            }
-                            break;
-                        // The end-of-file record stops parsing, and any lines after it are never
-                        // read.
-                        case 1:
-                            hexFile.Close();
-                            return hexFileData;
-                        default:
-                            break;
+                        switch (RecordType)
+                        {
+                            case 0:
+                                // A data record whose text is too short for its declared byte count is
+                                // dropped completely, so none of its bytes are added.
+                                if (hexFileLine.Length < (11 + (RowByteCount * 2)))
+                                {
+                                    continue;
+                                }
+                                for (int byteIndex = 0; byteIndex < RowByteCount; byteIndex++)
+                                {
+                                    int address = OffsetAddress + byteIndex;
+                                    string byteString = hexFileLine.Substring(9 + (byteIndex * 2), 2);
+                                    byte dataByte = Convert.ToByte(byteString, 16);
+                                    hexFileData.Add((uint)address, dataByte);
+                                }
+                                break;
+                            case 2:
+                            case 4:
+                                // The four hex digits after the type field hold the segment (type 02)
+                                // or the upper address word (type 04). For example, a type 04 value of
+                                // 0x0001 gives base 0x00010000, and a type 02 value of 0x1000 gives
+                                // 0x00010000.
+                                BaseAddress = int.Parse(hexFileLine.Substring(9, 4), NumberStyles.HexNumber);
+
+                                if (RecordType == 2)
+                                {
+                                    BaseAddress = BaseAddress << 4;
+                                }
+                                else
+                                {
+                                    BaseAddress = BaseAddress << 16;
+                                }
+                                break;
+                            // The end-of-file record stops parsing, and any lines after it are never
+                            // read.
+                            case 1:
+                                return hexFileData;
+                            default:
+                                break;
+                        }
                     }
                 }
             }
-
-            hexFile.Close();
+            finally
+            {
+                hexFile.Close();
+            }
             return hexFileData;
         }
 
@@ -209,27 +213,25 @@ namespace Norvador.PICkit3
                 else if ((hexRecord.Key >= configMemoryStartAddress)
                     && (hexRecord.Key < configMemoryEndAddress))
                 {
-                    // The config index and shift are computed with the program-memory location
-                    // size, not the config LocationSize that was used to compute this range.
-                    uint key = (uint)((hexRecord.Key - configMemoryStartAddress) / (PMLocSize));
+                    // The config index and shift use the config LocationSize, as the range does.
+                    uint key = (uint)((hexRecord.Key - configMemoryStartAddress) / Device.ConfigMemory.LocationSize);
                     if (!configMemoryDictionary.ContainsKey(key)) { configMemoryDictionary.Add(key, 0); }
-                    configMemoryDictionary[key] |= ((uint)hexRecord.Value << (8 * (int)(hexRecord.Key % (PMLocSize))));
+                    configMemoryDictionary[key] |= ((uint)hexRecord.Value << (8 * (int)(hexRecord.Key % Device.ConfigMemory.LocationSize)));
                 }
                 else if ((hexRecord.Key >= EepromMemoryStartAddress)
                     && (hexRecord.Key < EepromMemoryEndAddress))
                 {
-                    // The EEPROM index is divided by the program location size, while the byte
-                    // shift uses the EEPROM multiple.
-                    uint key = (uint)((hexRecord.Key - EepromMemoryStartAddress) / (PMLocSize));
+                    // The EEPROM index and byte shift both use the EEPROM multiple.
+                    uint key = (uint)((hexRecord.Key - EepromMemoryStartAddress) / addressMultipleEeprom);
                     if (!dataEepromMemoryDictionary.ContainsKey(key)) { dataEepromMemoryDictionary.Add(key, 0); }
                     dataEepromMemoryDictionary[key] |= ((uint)hexRecord.Value << (8 *(int) (hexRecord.Key % addressMultipleEeprom)));
                 }
                 else if ((hexRecord.Key >= idMemoryStartAddress)
                     && (hexRecord.Key < idMemoryEndAddress))
                 {
-                    uint key = (uint)((hexRecord.Key - idMemoryStartAddress) / (PMLocSize));
+                    uint key = (uint)((hexRecord.Key - idMemoryStartAddress) / Device.UserId.LocationSize);
                     if (!idMemoryDictionary.ContainsKey(key)) { idMemoryDictionary.Add(key, 0); }
-                    idMemoryDictionary[key] |= ((uint)hexRecord.Value << (8 * (int)(hexRecord.Key % (PMLocSize))));
+                    idMemoryDictionary[key] |= ((uint)hexRecord.Value << (8 * (int)(hexRecord.Key % Device.UserId.LocationSize)));
                 }
             }
 

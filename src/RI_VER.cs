@@ -82,23 +82,23 @@ namespace Norvador.PICkit3
         /// </summary>
         protected static int InternalCompare(RI_VER Version1, RI_VER Version2)
         {
-            int IntVersion1 = (Version1 == null) ? 0 : ((((Version1.AlgType == null) ? 0 : (int)Version1.AlgType) << 24) | Version1.NumericVersion);
-            int IntVersion2 = (Version2 == null) ? 0 : ((((Version2.AlgType == null) ? 0 : (int)Version2.AlgType) << 24) | Version2.NumericVersion);
+            long IntVersion1 = (Version1 == null) ? 0 : ((((Version1.AlgType == null) ? 0 : (long)Version1.AlgType) << 24) | (long)Version1.NumericVersion);
+            long IntVersion2 = (Version2 == null) ? 0 : ((((Version2.AlgType == null) ? 0 : (long)Version2.AlgType) << 24) | (long)Version2.NumericVersion);
             if (Version1 == null && Version2 == null)
             {
                 return (0);
             }
             else if (Version1 == null)
             {
-                return (-IntVersion2);
+                return (-Math.Sign(IntVersion2));
             }
             else if (Version2 == null)
             {
-                return (IntVersion1);
+                return (Math.Sign(IntVersion1));
             }
-            // The result is a signed difference, not just -1/0/1. An AlgType of 0x80 or more makes
-            // the packed value negative, and such versions order below those with smaller types.
-            return (IntVersion1 - IntVersion2);
+            // The packed values are compared as longs, so an AlgType of 0x80 or more still orders
+            // above smaller types, and the result is -1, 0 or 1.
+            return (IntVersion1.CompareTo(IntVersion2));
         }
         #region IComparer<RI_VER> Members
 

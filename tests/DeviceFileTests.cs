@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 
 namespace Norvador.PICkit3.Tests
@@ -22,6 +24,13 @@ namespace Norvador.PICkit3.Tests
             Assert.Equal("PIC16F877A", Program.DeviceFile.GetDeviceByDeviceId(0x0E24, "16xxxx").Name);
             Assert.Equal("PIC18F2550", Program.DeviceFile.GetDeviceByDeviceId(0x1243, "18xxxx").Name);
             Assert.Null(Program.DeviceFile.GetDeviceByDeviceId(0x0E24, "18xxxx"));
+
+            // A file that holds something other than a device list is refused before any of it is made.
+            string File = Path.GetTempFileName();
+            using (Stream s = System.IO.File.Create(File))
+                new BinaryFormatter().Serialize(s, new List<string> { "PIC16F877A" });
+            Assert.Throws<SerializationException>(() => Program.LoadDeviceFile(File));
+            System.IO.File.Delete(File);
         }
 
         [Fact]
@@ -42,17 +51,27 @@ namespace Norvador.PICkit3.Tests
         }
 
         [Theory]
-        [InlineData("PIC16F877A", 0x0002u, 0x3FABu, 0x4200u, 0x400Eu, 0x3F3Au)]
-        [InlineData("PIC18F4550", 0x0001u, 0xABu, 0xF00000u, 0x300001u, 0x05u)]
-        public void HexImageLandsInTheBuffersAndExportsBack(string Name, uint ProgramAddress, uint ProgramWord, uint EepromAddress, uint ConfigAddress, uint ConfigWord)
+        [InlineData("PIC16F877A", false, 0x0002u, 0x3FABu, 0x4200u, 0x400Eu, 0x3F3Au)]
+        [InlineData("PIC18F4550", false, 0x0001u, 0xABu, 0xF00000u, 0x300001u, 0x0Eu)]
+        // Two-byte program locations beside one-byte EEPROM, config and ID locations.
+        [InlineData("PIC18F4550", true, 0x0002u, 0xABCDu, 0xF00000u, 0x300001u, 0x0Eu)]
+        public void HexImageLandsInTheBuffersAndExportsBack(string Name, bool WordProgramLocations, uint ProgramAddress, uint ProgramWord, uint EepromAddress, uint ConfigAddress, uint ConfigWord)
         {
             Program.LoadDeviceFile(StandIn.DeviceFile);
             DDSInfo Device = StandIn.Select(Name);
+            if (WordProgramLocations)
+            {
+                Device.ProgramMemory.LocationSize = 2;
+                Device.ProgramMemory.EndAddressPlusOne /= 2;
+            }
             Dictionary<uint, byte> Image = new Dictionary<uint, byte>();
             Image[ProgramAddress] = (byte)ProgramWord;
             if (Device.ProgramMemory.LocationSize == 2)
                 Image[ProgramAddress + 1] = (byte)(ProgramWord >> 8);
+            uint EepromStep = (Device.Archetecture == "18xxxx") ? 1u : 2u;
             Image[EepromAddress] = 0x12;
+            Image[EepromAddress + EepromStep] = 0x34;
+            Image[(Device.UserId.StartAddress + 1) * Device.UserId.LocationSize] = 0x07;
             Image[ConfigAddress] = (byte)ConfigWord;
             if (Device.ConfigMemory.LocationSize == 2)
                 Image[ConfigAddress + 1] = (byte)(ConfigWord >> 8);
@@ -63,6 +82,8 @@ namespace Norvador.PICkit3.Tests
             uint ProgramIndex = ProgramAddress / Device.ProgramMemory.LocationSize;
             Assert.Equal(ProgramWord, Program.ProgramMemoryContents[ProgramIndex]);
             Assert.Equal(0x12u, Program.EepromMemoryContents[0]);
+            Assert.Equal(0x34u, Program.EepromMemoryContents[1]);
+            Assert.Equal(0x07u, Program.UserIdContents[1]);
             Assert.Equal(ConfigWord, Program.ConfigMemoryContents[ConfigAddress / Device.ConfigMemory.LocationSize - Device.ConfigMemory.StartAddress]);
 
             System.IO.File.WriteAllText(File, HexFileWriter.ExportHexFile(HexFileWriter.ExportMemoryBuffers(Device, Program.DeviceBuffers)));
