@@ -122,9 +122,9 @@ namespace Norvador.PICkit3
                     if (!IsInCodeProtectedRegion(iv, CpRegions.ToArray()))
                     {
                         //32-bit access for 24-bit parts using 2 accesses.
-                        Sum += (UInt32)(Buffers.ProgramMemoryContents[iv] & 0xFF);
-                        Sum += (UInt32)((Buffers.ProgramMemoryContents[iv] >> 8) & 0xFF);
-                        Sum += (UInt32)(Buffers.ProgramMemoryContents[iv + 1] & 0xFF);
+                        Sum += Buffers.ProgramMemoryContents[iv] & 0xFF;
+                        Sum += (Buffers.ProgramMemoryContents[iv] >> 8) & 0xFF;
+                        Sum += Buffers.ProgramMemoryContents[iv + 1] & 0xFF;
                     }
                 }
             }
@@ -171,14 +171,14 @@ namespace Norvador.PICkit3
                         // On 24xxxx each config entry is summed as two bytes and the loop advances
                         // two addresses per entry. Addresses with no config definition still
                         // advance by one.
-                        Sum += (UInt32)((FuseMemory[j2] & Mask) >> 8) & 0xFF;
-                        Sum += (UInt32)(FuseMemory[j2] & Mask) & 0xFF;
+                        Sum += ((FuseMemory[j2] & Mask) >> 8) & 0xFF;
+                        Sum += (FuseMemory[j2] & Mask) & 0xFF;
                         Addr2++;
                         j2++;
                     }
                     else
                     {
-                        Sum += (UInt32)(FuseMemory[j2] & Mask);
+                        Sum += FuseMemory[j2] & Mask;
                     }
                 }
                 Addr2 += 1;
@@ -220,7 +220,7 @@ namespace Norvador.PICkit3
                     while (IdAddr < Device.UserId.EndAddressPlusOne)
                     {
                         // On 18xxxx only the low nibble of each ID byte is added.
-                        Sum += (UInt32)Buffers.UserIdContents[IdIndex] & 0xF;
+                        Sum += Buffers.UserIdContents[IdIndex] & 0xF;
                         
                         IdAddr++;
                         IdIndex++;
@@ -231,7 +231,7 @@ namespace Norvador.PICkit3
                     for (uint i = Device.UserId.StartAddress; i < Device.UserId.EndAddressPlusOne; i++)
                     {
                         uint IdIndex = i - Device.UserId.StartAddress;
-                        Sum += (UInt32)Buffers.UserIdContents[IdIndex];
+                        Sum += Buffers.UserIdContents[IdIndex];
                     }
                 }
             }

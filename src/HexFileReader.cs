@@ -214,7 +214,7 @@ namespace Norvador.PICkit3
                     && (hexRecord.Key < configMemoryEndAddress))
                 {
                     // The config index and shift use the config LocationSize, as the range does.
-                    uint key = (uint)((hexRecord.Key - configMemoryStartAddress) / Device.ConfigMemory.LocationSize);
+                    uint key = (hexRecord.Key - configMemoryStartAddress) / Device.ConfigMemory.LocationSize;
                     if (!configMemoryDictionary.ContainsKey(key)) { configMemoryDictionary.Add(key, 0); }
                     configMemoryDictionary[key] |= ((uint)hexRecord.Value << (8 * (int)(hexRecord.Key % Device.ConfigMemory.LocationSize)));
                 }
@@ -222,14 +222,14 @@ namespace Norvador.PICkit3
                     && (hexRecord.Key < EepromMemoryEndAddress))
                 {
                     // The EEPROM index and byte shift both use the EEPROM multiple.
-                    uint key = (uint)((hexRecord.Key - EepromMemoryStartAddress) / addressMultipleEeprom);
+                    uint key = (hexRecord.Key - EepromMemoryStartAddress) / addressMultipleEeprom;
                     if (!dataEepromMemoryDictionary.ContainsKey(key)) { dataEepromMemoryDictionary.Add(key, 0); }
                     dataEepromMemoryDictionary[key] |= ((uint)hexRecord.Value << (8 *(int) (hexRecord.Key % addressMultipleEeprom)));
                 }
                 else if ((hexRecord.Key >= idMemoryStartAddress)
                     && (hexRecord.Key < idMemoryEndAddress))
                 {
-                    uint key = (uint)((hexRecord.Key - idMemoryStartAddress) / Device.UserId.LocationSize);
+                    uint key = (hexRecord.Key - idMemoryStartAddress) / Device.UserId.LocationSize;
                     if (!idMemoryDictionary.ContainsKey(key)) { idMemoryDictionary.Add(key, 0); }
                     idMemoryDictionary[key] |= ((uint)hexRecord.Value << (8 * (int)(hexRecord.Key % Device.UserId.LocationSize)));
                 }

@@ -486,11 +486,11 @@ namespace Norvador.PICkit3
 
             if (TurnOn)
             {
-                PowerOption = (PK3Control.PowerOptions)((ushort)PowerOption | (ushort)(PK3Control.PowerOptions.PowerTarget | PK3Control.PowerOptions.MclrAsVdd));
+                PowerOption |= PK3Control.PowerOptions.PowerTarget | PK3Control.PowerOptions.MclrAsVdd;
             }
             if (HoldTargetReset)
             {
-                PowerOption = (PK3Control.PowerOptions)((ushort)PowerOption | (ushort)PK3Control.PowerOptions.HoldInReset);
+                PowerOption |= PK3Control.PowerOptions.HoldInReset;
             }
 
             // VerifyException from SetPower is swallowed, so callers get no sign that the power
@@ -513,7 +513,7 @@ namespace Norvador.PICkit3
 
                 // Both sides are masked here, so a Value carrying extra bits still matches. The
                 // split below stores the masked ID and the remaining bits as the revision.
-                uint Target = (uint)(ActiveDevice.DeviceId.Value & ActiveDevice.DeviceId.Mask);
+                uint Target = ActiveDevice.DeviceId.Value & ActiveDevice.DeviceId.Mask;
 
                 if ((TempDeviceId & ActiveDevice.DeviceId.Mask) == Target)
                 {

@@ -55,32 +55,32 @@ namespace Norvador.PICkit3
         {
             // Unlike SystemVersions, the records start at byte 0 and every record sets AlgType.
             // All of them therefore compare and print with the algorithm type included.
-            _Protocol.AlgType = (int)DataArray[0];
-            _Protocol.Major = (int)DataArray[1];
-            _Protocol.Minor = (int)DataArray[2];
-            _Protocol.Rev = (int)DataArray[3];
+            _Protocol.AlgType = DataArray[0];
+            _Protocol.Major = DataArray[1];
+            _Protocol.Minor = DataArray[2];
+            _Protocol.Rev = DataArray[3];
 
-            _DDS.AlgType = (int)DataArray[4];
-            _DDS.Major = (int)DataArray[5];
-            _DDS.Minor = (int)DataArray[6];
-            _DDS.Rev = (int)DataArray[7];
+            _DDS.AlgType = DataArray[4];
+            _DDS.Major = DataArray[5];
+            _DDS.Minor = DataArray[6];
+            _DDS.Rev = DataArray[7];
 
             // The last three records are parsed but not exposed, which keeps the byte offsets
             // consistent with the 20-byte layout.
-            _Unused1.AlgType = (int)DataArray[8];
-            _Unused1.Major = (int)DataArray[9];
-            _Unused1.Minor = (int)DataArray[10];
-            _Unused1.Rev = (int)DataArray[11];
+            _Unused1.AlgType = DataArray[8];
+            _Unused1.Major = DataArray[9];
+            _Unused1.Minor = DataArray[10];
+            _Unused1.Rev = DataArray[11];
 
-            _Unused2.AlgType = (int)DataArray[12];
-            _Unused2.Major = (int)DataArray[13];
-            _Unused2.Minor = (int)DataArray[14];
-            _Unused2.Rev = (int)DataArray[15];
+            _Unused2.AlgType = DataArray[12];
+            _Unused2.Major = DataArray[13];
+            _Unused2.Minor = DataArray[14];
+            _Unused2.Rev = DataArray[15];
 
-            _Unused3.AlgType = (int)DataArray[16];
-            _Unused3.Major = (int)DataArray[17];
-            _Unused3.Minor = (int)DataArray[18];
-            _Unused3.Rev = (int)DataArray[19];
+            _Unused3.AlgType = DataArray[16];
+            _Unused3.Major = DataArray[17];
+            _Unused3.Minor = DataArray[18];
+            _Unused3.Rev = DataArray[19];
         }
     }
 }

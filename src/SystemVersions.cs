@@ -81,27 +81,25 @@ namespace Norvador.PICkit3
         {
             // RunTime has no algorithm type. Its version starts at byte 1, and byte 0 is skipped.
             _RS.AlgType = null;
-            // The round trip through ToString and base-10 parsing gives the same value as a plain
-            // cast: 0-255.
-            _RS.Major = Convert.ToInt32(DataArray[1].ToString(), 10);
-            _RS.Minor = Convert.ToInt32(DataArray[2].ToString(), 10);
-            _RS.Rev = Convert.ToInt32(DataArray[3].ToString(), 10);
+            _RS.Major = DataArray[1];
+            _RS.Minor = DataArray[2];
+            _RS.Rev = DataArray[3];
 
-            _AP.AlgType = Convert.ToInt32(DataArray[4].ToString(), 10);
-            _AP.Major = Convert.ToInt32(DataArray[5].ToString(), 10);
-            _AP.Minor = Convert.ToInt32(DataArray[6].ToString(), 10);
-            _AP.Rev = Convert.ToInt32(DataArray[7].ToString(), 10);
+            _AP.AlgType = DataArray[4];
+            _AP.Major = DataArray[5];
+            _AP.Minor = DataArray[6];
+            _AP.Rev = DataArray[7];
 
             // Hardware revision is a 16-bit little-endian value. For example, bytes 0x03, 0x01
             // give 0x0103 = 259. Bytes 8-11 and 14-17 are not read.
-            _HardwareRevision = Convert.ToInt32((DataArray[12] + (DataArray[13] << 8)));
+            _HardwareRevision = DataArray[12] + (DataArray[13] << 8);
 
             // JamExec carries an algorithm type, like the application version, so it shows with a
             // "-TT" suffix in ToString.
-            _JAM.AlgType = Convert.ToInt32(DataArray[18].ToString(), 10);
-            _JAM.Major = Convert.ToInt32(DataArray[19].ToString(), 10);
-            _JAM.Minor = Convert.ToInt32(DataArray[20].ToString(), 10);
-            _JAM.Rev = Convert.ToInt32(DataArray[21].ToString(), 10);
+            _JAM.AlgType = DataArray[18];
+            _JAM.Major = DataArray[19];
+            _JAM.Minor = DataArray[20];
+            _JAM.Rev = DataArray[21];
         }
     }
 }
