@@ -93,11 +93,9 @@ namespace Norvador.PICkit3
         /// </summary>
         public SystemStatus(byte[] Status)
         {
-            // Length and Count are read from the two header bytes but never used, so the buffer is
-            // not checked against them. Any array shorter than 30 bytes throws
-            // IndexOutOfRangeException at the first missing index.
-            byte Length = Status[1];
-            byte Count = Status[0];
+            // The two header bytes are not read, so the buffer is not checked against them. Any
+            // array shorter than 30 bytes throws IndexOutOfRangeException at the first missing
+            // index.
 
             // Each 32-bit word is read little-endian, four bytes at a time, starting at byte 2.
             // For example, bytes 2..5 = 01 02 00 00 give _MAJOR = 0x00000201, which sets bit 0

@@ -202,9 +202,7 @@ namespace Norvador.PICkit3
         {
             // Returns null when the key or value is absent; the cast to string then yields null
             // rather than throwing.
-            object SubKey = Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Norvador\\MPLAB IDE", "PICkit3", null);
-            string s = (string)SubKey;
-            return s;
+            return (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Norvador\\MPLAB IDE", "PICkit3", null);
         }
 
 
@@ -441,8 +439,7 @@ namespace Norvador.PICkit3
 
             unchecked
             {
-                uint TempDeviceId = 0;
-                TempDeviceId = PK3.ConnectToDevice();
+                uint TempDeviceId = PK3.ConnectToDevice();
                 uint Mask = ActiveDevice.DeviceId.Mask;
                 TempDeviceId &= Mask;
 
@@ -508,8 +505,7 @@ namespace Norvador.PICkit3
 
             unchecked
             {
-                uint TempDeviceId = 0;
-                TempDeviceId = PK3.ConnectToDevice();
+                uint TempDeviceId = PK3.ConnectToDevice();
 
                 // Both sides are masked here, so a Value carrying extra bits still matches. The
                 // split below stores the masked ID and the remaining bits as the revision.

@@ -62,8 +62,7 @@ namespace Norvador.PICkit3
         /// <returns></returns>
         public override string ToString()
         {
-            // This initial value is always overwritten by one of the two branches below.
-            string Result = base.ToString();
+            string Result;
             if (this.AlgType != null)
             {
                 // For example, Major 1, Minor 10, Rev 21, AlgType 3 gives "01.0A.15-03".
