@@ -765,7 +765,7 @@ namespace Norvador.PICkit3
 
 		public byte[] GetConfigPacket()
 		{
-			uint Checksum;
+			uint RegionLength;
 			// The packet is always 334 bytes; fields are written back to back in this exact order,
 			// so inserting, removing or resizing any field shifts every later offset the
 			// programmer reads. Bytes past the last field are zero-filled before returning.
@@ -908,18 +908,18 @@ namespace Norvador.PICkit3
 				// For these architectures the programmer gets Size plus half of Size instead of a
 				// byte count; for example a range of 0x1000 locations is sent as 0x1800. Other
 				// architectures send Size times LocationSize.
-				Checksum = (ProgramMemory.Size) + ((ProgramMemory.Size) / 2);
+				RegionLength = (ProgramMemory.Size) + ((ProgramMemory.Size) / 2);
 			}
 
 			else
 			{
-				Checksum = (ProgramMemory.SizeInBytes);
+				RegionLength = (ProgramMemory.SizeInBytes);
 			}
 			
-			PacketData[Index++] = Convert.ToByte(Checksum & 0x00FF);
-			PacketData[Index++] = Convert.ToByte((Checksum >> 8) & 0x00FF);
-			PacketData[Index++] = Convert.ToByte((Checksum >> 16) & 0x00FF);
-			PacketData[Index++] = Convert.ToByte((Checksum >> 24) & 0x00FF);
+			PacketData[Index++] = Convert.ToByte(RegionLength & 0x00FF);
+			PacketData[Index++] = Convert.ToByte((RegionLength >> 8) & 0x00FF);
+			PacketData[Index++] = Convert.ToByte((RegionLength >> 16) & 0x00FF);
+			PacketData[Index++] = Convert.ToByte((RegionLength >> 24) & 0x00FF);
 
 			PacketData[Index++] = Convert.ToByte(DataEeprom.StartAddress & 0x00FF);
 			PacketData[Index++] = Convert.ToByte((DataEeprom.StartAddress >> 8) & 0x00FF);
@@ -953,18 +953,18 @@ namespace Norvador.PICkit3
 			{
 				// For the same architectures the configuration length is sent as a location count,
 				// not multiplied by LocationSize.
-				Checksum = (ConfigMemory.Size);
+				RegionLength = (ConfigMemory.Size);
 			}
 
 			else
 			{
-				Checksum = (ConfigMemory.SizeInBytes);
+				RegionLength = (ConfigMemory.SizeInBytes);
 			}
 			
-			PacketData[Index++] = Convert.ToByte(Checksum & 0x00FF);
-			PacketData[Index++] = Convert.ToByte((Checksum >> 8) & 0x00FF);
-			PacketData[Index++] = Convert.ToByte((Checksum >> 16) & 0x00FF);
-			PacketData[Index++] = Convert.ToByte((Checksum >> 24) & 0x00FF);
+			PacketData[Index++] = Convert.ToByte(RegionLength & 0x00FF);
+			PacketData[Index++] = Convert.ToByte((RegionLength >> 8) & 0x00FF);
+			PacketData[Index++] = Convert.ToByte((RegionLength >> 16) & 0x00FF);
+			PacketData[Index++] = Convert.ToByte((RegionLength >> 24) & 0x00FF);
 
 			PacketData[Index++] = Convert.ToByte(TestMemory.StartAddress & 0x00FF);
 			PacketData[Index++] = Convert.ToByte((TestMemory.StartAddress >> 8) & 0x00FF);

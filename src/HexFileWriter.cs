@@ -214,13 +214,13 @@ namespace Norvador.PICkit3
             }
 
             uint configMemoryByteAddress = Device.ConfigMemory.StartAddress * Device.ConfigMemory.LocationSize;
-            int configMemorySize = (int)Device.ConfigMemory.LocationSize;
+            int configLocationSize = (int)Device.ConfigMemory.LocationSize;
             for (index = 0; index < Buffers.ConfigMemoryContents.Length; index++)
             {
-                for (int currentByte = configMemorySize; currentByte > 0; currentByte--)
+                for (int currentByte = configLocationSize; currentByte > 0; currentByte--)
                 {
                     uint address = configMemoryByteAddress;
-                    byte thisByte = (byte)((Buffers.ConfigMemoryContents[index] >> (8 * (configMemorySize - currentByte)) & 0x00ff));
+                    byte thisByte = (byte)((Buffers.ConfigMemoryContents[index] >> (8 * (configLocationSize - currentByte)) & 0x00ff));
                     memoryContents.Add(address, thisByte);
                     configMemoryByteAddress++;
                 }

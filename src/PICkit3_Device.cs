@@ -55,7 +55,7 @@ namespace Norvador.PICkit3
     /// <summary>
     /// StatusUpdatedEventArgs passed as argument to StatusUpdated event.
     /// </summary>
-    /// <see cref="PICkitDevice.StatusUpdated"/>
+    /// <see cref="PK3Control.StatusUpdated"/>
     /// <see cref="SystemStatus"/>
     public class StatusUpdatedEventArgs : System.EventArgs
     {

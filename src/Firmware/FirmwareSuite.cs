@@ -144,7 +144,7 @@ namespace Norvador.PICkit3.Firmware {
 		protected RI_VER _JamVersion;
 		protected Dictionary<int, FirmwareFile> _APs = new Dictionary<int, FirmwareFile>();
 		protected FirmwareFile _RS;
-		protected string _Directory;
+		protected string _Filename;
 
 		public RI_VER JamVersion {
 			get {
@@ -164,27 +164,27 @@ namespace Norvador.PICkit3.Firmware {
 			}
 		}
 
-		public string Directory {
+		public string Filename {
 			get {
-				return _Directory;
+				return _Filename;
 			}
 		}
 
-		public JamFile(string JamFile) {
+		public JamFile(string File) {
 			// This holds the full path of the bundle file itself; component paths are resolved
 			// against its folder.
-			_Directory = Path.GetFullPath(JamFile);
-			using (StreamReader r = new StreamReader(JamFile)) {
+			_Filename = Path.GetFullPath(File);
+			using (StreamReader r = new StreamReader(File)) {
 				string line;
 				while ((line = r.ReadLine()) != null) {
 					if (line.Length < 5 || line.Substring(0, 3) != "PK3") {
 						Trace.WriteLine("Unrecognized line in JAM file: \"" + line + "\"", "FirmwareSuite");
 					} else if (line.Substring(3, 2) == "RS") {
-						string RSPath = Path.Combine(Path.GetDirectoryName(_Directory), line);
+						string RSPath = Path.Combine(Path.GetDirectoryName(_Filename), line);
 						RI_VER RsVersion = FirmwareSuite.GetRsVersionString(RSPath);
 						_RS = new FirmwareFile(RSPath, RsVersion);
 					} else if (line.Substring(3, 2) == "AP") {
-						string APPath = Path.Combine(Path.GetDirectoryName(_Directory), line);
+						string APPath = Path.Combine(Path.GetDirectoryName(_Filename), line);
 						RI_VER APVersion = FirmwareSuite.GetApVersionString(APPath);
 						FirmwareFile AP = new FirmwareFile(APPath, APVersion);
 						// Each algorithm type may appear only once per bundle because it is the
@@ -199,7 +199,7 @@ namespace Norvador.PICkit3.Firmware {
 
 
 				// The bundle's own version comes from its file name, not from its contents.
-				_JamVersion = FirmwareSuite.GetJamVersionString(JamFile);
+				_JamVersion = FirmwareSuite.GetJamVersionString(File);
 			}
 
 			//It is required to define at least one AP and an RS
