@@ -1,5 +1,3 @@
-using System;
-
 namespace Norvador.PICkit3
 {
     /// <summary>
